@@ -30,6 +30,7 @@ public class AdManager : MonoBehaviour {
 
     public void ShowAd(string zone = "")
     {
+        StartCoroutine(WaitForAd());
 
         // czy zmienna string zone jest zerowa, czyli pusta
         if (string.Equals(zone, string.Empty))
@@ -76,6 +77,7 @@ public class AdManager : MonoBehaviour {
     // POMIN "Level complete"
     public void ShowAdSkip(string zone = "")
     {
+        StartCoroutine(WaitForAd());
 
         // czy zmienna string zone jest zerowa, czyli pusta
         if (string.Equals(zone, string.Empty))

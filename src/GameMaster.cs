@@ -32,7 +32,7 @@ public class GameMaster : MonoBehaviour
     public int levelNumberGM, waterDrop, SuperJump;
     // 1 to Level 1
 
-    void start()
+    void Start()
     {
 
         switch (levelNumberGM)

@@ -55,6 +55,7 @@ public class Level
     public Level(int number = 1, int star1 = 1000, int star2 = 2000, int star3 = 3000)
     {
         gm = new GameObject("GameMaster") { tag = "GameMaster" }.AddComponent<GameMaster>();
+        gm.levelNumberGM = number;
         Engine.Wire(gm);
         end = new GameObject("LevelEnd") { tag = "LevelEnd" }.AddComponent<Collider2D>();
         end.isTrigger = true;
@@ -76,6 +77,18 @@ public class Level
         player.AddComponent<Rigidbody2D>();
         Engine.Wire(player.AddComponent<Player>());
         return player.AddComponent<Collider2D>();
+    }
+
+    /// <summary>
+    /// The player as JumpNewMouse drives it, started after the GameMaster.
+    /// </summary>
+    public JumpNewMouse Jumper(float jumpHeight = 5)
+    {
+        JumpNewMouse jump = Player().gameObject.AddComponent<JumpNewMouse>();
+        jump.jumpHeight = jumpHeight;
+        jump.player = jump.gameObject;
+        Engine.Wire(jump);
+        return jump;
     }
 
     /// <summary>
