@@ -25,6 +25,7 @@ namespace UnityEngine
         static readonly List<(Object obj, double due)> destroys = new List<(Object, double)>();
         internal static int activeScene;
         static int? sceneToLoad;
+        static int frameCount;
 
         /// <summary>
         /// The mouse as the host sets it: its position, and whether the left button goes down or
@@ -32,8 +33,6 @@ namespace UnityEngine
         /// </summary>
         public static Vector3 mousePosition;
         public static bool mouseButtonDown, mouseButtonUp;
-
-        public static int frameCount { get; private set; }
 
         /// <summary>
         /// The objects that are not destroyed, in creation order.
@@ -72,14 +71,23 @@ namespace UnityEngine
         }
 
         /// <summary>
-        /// One frame as Unity runs it: Awake, then Start, for every script not yet started, in
-        /// creation order; Update for each enabled script on an active object; coroutines;
-        /// Invoke; the Destroys that are due; a scene load asked for during the frame. Game time
-        /// then moves on by frameTime times Time.timeScale.
+        /// One frame as Unity runs it: a scene load asked for before it; Awake, then Start, for
+        /// every script not yet started, in creation order; Update for each enabled script on an
+        /// active object; coroutines; Invoke; the Destroys that are due. Game time then moves on
+        /// by frameTime times Time.timeScale.
         /// </summary>
         public static void RunFrame()
         {
             frameCount++;
+            if (sceneToLoad.HasValue)
+            {
+                foreach (GameObject obj in objects.ToList())
+                {
+                    DestroyNow(obj);
+                }
+                activeScene = sceneToLoad.Value;
+                sceneToLoad = null;
+            }
             foreach (MonoBehaviour script in Live().Where(s => !s.awoken))
             {
                 script.awoken = true;
@@ -117,15 +125,6 @@ namespace UnityEngine
             {
                 destroys.Remove(destroy);
                 DestroyNow(destroy.obj);
-            }
-            if (sceneToLoad.HasValue)
-            {
-                foreach (GameObject obj in objects.ToList())
-                {
-                    DestroyNow(obj);
-                }
-                activeScene = sceneToLoad.Value;
-                sceneToLoad = null;
             }
             mouseButtonDown = mouseButtonUp = false;
             Time.now += frameTime * Time.timeScale;

@@ -1,7 +1,7 @@
 // Plain stand-in for Unity's SceneManagement (UnityEngine.SceneManagement), so the game's
-// scripts run without Unity. There are no scene files: a load changes the active scene's build
-// index from the next frame on and removes the objects of the scene that was active; the host
-// builds the new scene's objects if it wants them.
+// scripts run without Unity. There are no scene files: at the start of the next frame a load
+// removes the objects of the scene that was active and makes its build index the active one; the
+// host builds the new scene's objects after that frame if it wants them.
 namespace UnityEngine.SceneManagement
 {
     public struct Scene

@@ -7,20 +7,15 @@ namespace UnityEngine
 {
     public static class Time
     {
+        /// <summary>
+        /// Game time since the start, in seconds.
+        /// </summary>
         internal static double now;
 
         /// <summary>
         /// 0 stops game time; Update still runs, as in Unity.
         /// </summary>
         public static float timeScale { get; set; } = 1;
-
-        /// <summary>
-        /// Game time since the start, in seconds.
-        /// </summary>
-        public static float time
-        {
-            get { return (float)now; }
-        }
     }
 
     /// <summary>
