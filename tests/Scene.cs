@@ -5,8 +5,7 @@ using Xunit;
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 /// <summary>
-/// Does the host's part for a test: a fresh engine, and the objects of a scene as the editor
-/// would build them.
+/// A test starts from a fresh engine.
 /// </summary>
 public abstract class Scene
 {
@@ -14,8 +13,15 @@ public abstract class Scene
     {
         Engine.Reset();
     }
+}
 
-    protected static GameObject Make(string name, string tag = "Untagged")
+/// <summary>
+/// Does the host's part for a test: the objects of a scene as the editor would build them, and the
+/// contacts that physics would deliver.
+/// </summary>
+public static class Host
+{
+    public static GameObject Make(string name, string tag = "Untagged")
     {
         return new GameObject(name) { tag = tag };
     }
@@ -23,19 +29,29 @@ public abstract class Scene
     /// <summary>
     /// A script on its own object, its empty references wired as the editor would.
     /// </summary>
-    protected static T Script<T>(string tag = "Untagged") where T : MonoBehaviour
+    public static T Script<T>(string tag = "Untagged") where T : MonoBehaviour
     {
         T script = Make(typeof(T).Name, tag).AddComponent<T>();
         Engine.Wire(script);
         return script;
     }
 
-    protected static Collider2D Body(string name, string tag)
+    /// <summary>
+    /// An object with the tag and a trigger collider.
+    /// </summary>
+    public static Collider2D Body(string tag)
     {
-        return Make(name, tag).AddComponent<Collider2D>();
+        Collider2D collider = Make(tag, tag).AddComponent<Collider2D>();
+        collider.isTrigger = true;
+        return collider;
     }
 
-    protected static void Enter(Collider2D a, Collider2D b)
+    public static Animator Animated(string name)
+    {
+        return Make(name).AddComponent<Animator>();
+    }
+
+    public static void Enter(Collider2D a, Collider2D b)
     {
         Engine.Trigger("OnTriggerEnter2D", a, b);
     }
@@ -54,18 +70,16 @@ public class Level
 
     public Level(int number = 1, int star1 = 1000, int star2 = 2000, int star3 = 3000)
     {
-        gm = new GameObject("GameMaster") { tag = "GameMaster" }.AddComponent<GameMaster>();
+        gm = Host.Script<GameMaster>("GameMaster");
         gm.levelNumberGM = number;
-        Engine.Wire(gm);
-        end = new GameObject("LevelEnd") { tag = "LevelEnd" }.AddComponent<Collider2D>();
-        end.isTrigger = true;
+        end = Host.Body("LevelEnd");
         score = end.gameObject.AddComponent<ScoreLevel1>();
         score.levelNumber = number;
         score.Star1 = star1;
         score.Star2 = star2;
         score.Star3 = star3;
-        sound = new GameObject("Sound") { tag = "Sound" }.AddComponent<AudioSource>();
-        music = new GameObject("Music") { tag = "Music" }.AddComponent<AudioSource>();
+        sound = Host.Make("Sound", "Sound").AddComponent<AudioSource>();
+        music = Host.Make("Music", "Music").AddComponent<AudioSource>();
     }
 
     /// <summary>
@@ -73,14 +87,14 @@ public class Level
     /// </summary>
     public Collider2D Player()
     {
-        var player = new GameObject("Player") { tag = "Player" };
-        player.AddComponent<Rigidbody2D>();
-        Engine.Wire(player.AddComponent<Player>());
-        return player.AddComponent<Collider2D>();
+        Collider2D player = Host.Body("Player");
+        player.gameObject.AddComponent<Rigidbody2D>();
+        Engine.Wire(player.gameObject.AddComponent<Player>());
+        return player;
     }
 
     /// <summary>
-    /// The player as JumpNewMouse drives it, started after the GameMaster.
+    /// The player as JumpNewMouse drives it, created after the GameMaster.
     /// </summary>
     public JumpNewMouse Jumper(float jumpHeight = 5)
     {
@@ -96,10 +110,20 @@ public class Level
     /// </summary>
     public static Collider2D Star(string tag = "Star")
     {
-        var star = new GameObject(tag) { tag = tag };
-        star.AddComponent<Animator>();
-        Collider2D collider = star.AddComponent<Collider2D>();
-        collider.isTrigger = true;
-        return collider;
+        Collider2D star = Host.Body(tag);
+        star.gameObject.AddComponent<Animator>();
+        return star;
+    }
+
+    /// <summary>
+    /// The player collects three Stars, a frame after each.
+    /// </summary>
+    public static void CollectThreeStars(Collider2D player)
+    {
+        for (int i = 0; i < 3; i++)
+        {
+            Host.Enter(player, Star());
+            Engine.RunFrame();
+        }
     }
 }
