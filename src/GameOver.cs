@@ -38,13 +38,12 @@ public class GameOver : MonoBehaviour {
 
     void OnTriggerEnter2D(Collider2D col)
     {
-        if (col.CompareTag("ExplosionForce"))
+        // Only the first hit counts: a destroyed reactor gives no more points or effects.
+        if (col.CompareTag("ExplosionForce") && !destroyed)
         {
             // Moves the prefab itself before cloning it, so each clone spawns at the reactor.
             pointsAnimation.transform.position = reactor.transform.position;
             Instantiate(pointsAnimation);
-            // There is no destroyed check, so each further hit adds another 5000 points and more
-            // effects.
             gm.points += 5000;
             energia.transform.position = reactor.transform.position;
             Instantiate(energia);

@@ -248,6 +248,7 @@ public class WorldTests : Scene
         Engine.RunFrame();
 
         Enter(Body("ExplosionForce"), reactor.GetComponent<Collider2D>());
+        Enter(Body("ExplosionForce"), reactor.GetComponent<Collider2D>());
 
         Assert.Equal(5000, level.gm.points);
         Assert.Same(reactor.reactorDestroyed, reactor.reactorImage.sprite);
