@@ -44,6 +44,8 @@ public class MenuHUD : MonoBehaviour
 
     private AudioSource EndMusicCompleted;
     private AudioSource EndMusicFailed;
+    // Each end jingle starts once, on the first frame of its end screen.
+    private bool completedMusicPlayed, failedMusicPlayed;
 
     public Sprite spriteMusicOFF;
     public Sprite spriteMusicON;
@@ -141,7 +143,11 @@ public class MenuHUD : MonoBehaviour
             LevelFailed.enabled = false;
 
             GameMusic.mute = true;
-            EndMusicCompleted.PlayOneShot(LevelCompletedMusic, 0.3f);
+            if (!completedMusicPlayed)
+            {
+                EndMusicCompleted.PlayOneShot(LevelCompletedMusic, 0.3f);
+                completedMusicPlayed = true;
+            }
 
             loading.enabled = false;
             // Setting the time scale to zero freezes gameplay behind the end screen. It is set
@@ -190,7 +196,11 @@ public class MenuHUD : MonoBehaviour
             LevelFailed.enabled = true;
 
             GameMusic.mute = true;
-            EndMusicFailed.PlayOneShot(LevelFailedMusic, 0.3f);
+            if (!failedMusicPlayed)
+            {
+                EndMusicFailed.PlayOneShot(LevelFailedMusic, 0.3f);
+                failedMusicPlayed = true;
+            }
 
             loading.enabled = false;
             Time.timeScale = 0.0f;

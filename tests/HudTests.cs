@@ -64,13 +64,13 @@ public class HudTests : Scene
         Assert.True(hud.Drop3.enabled && hud.GO.enabled);
 
         Enter(player, level.end);
-        Engine.RunFrame();
+        Engine.RunFrames(2);
 
         Assert.True(hud.LevelCompleted.enabled);
         Assert.False(hud.LevelFailed.enabled);
         Assert.True(hud.StarImage1.enabled && hud.StarImage2.enabled && hud.StarImage3.enabled);
         Assert.True(hud.HiScoreImage.enabled);
-        Assert.Contains(hud.LevelCompletedMusic, Tagged("EndMusicCompleted").played);
+        Assert.Equal(new[] { hud.LevelCompletedMusic }, Tagged("EndMusicCompleted").played);
         Assert.True(level.music.mute);
         Assert.Equal(0f, Time.timeScale);
         Assert.False(hud.btnOptions.enabled);
@@ -84,11 +84,11 @@ public class HudTests : Scene
         Engine.RunFrame();
 
         Enter(player, Body("Enemy"));
-        Engine.RunFrame();
+        Engine.RunFrames(2);
 
         Assert.True(hud.LevelFailed.enabled);
         Assert.False(hud.LevelCompleted.enabled);
-        Assert.Contains(hud.LevelFailedMusic, Tagged("EndMusicFailed").played);
+        Assert.Equal(new[] { hud.LevelFailedMusic }, Tagged("EndMusicFailed").played);
         Assert.Equal(0f, Time.timeScale);
     }
 
