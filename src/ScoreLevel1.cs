@@ -116,11 +116,12 @@ public class ScoreLevel1 : MonoBehaviour
     }
     /// <summary>
     /// The end of the level counts only for a collider tagged "Player" and only with at least three
-    /// water drops, the same condition Player uses to set gm.finish.
+    /// water drops, and on level 27 only once gm.gameover is set: the same condition Player uses to
+    /// set gm.finish.
     /// </summary>
     private void OnTriggerEnter2D(Collider2D other)
     {
-        if(other.tag == "Player" && gm.waterDrop >= 3)
+        if(other.tag == "Player" && gm.waterDrop >= 3 && (levelNumber != 27 || gm.gameover))
         {
             // Stars are worked out and the next level is unlocked on every qualifying finish, even
             // when no new best score is set.
