@@ -5,6 +5,8 @@ public class przeszkodaAnim : MonoBehaviour
     public float DoZniszczenia;
     private float uderzenie;
     private float stanPoczatkowy;
+    // Set by the hit that breaks the obstacle, so later contacts in the same frame score nothing.
+    private bool zniszczona;
 
     public GameObject przeszkoda;
     private Animator animatorPrzeszkoda;
@@ -56,8 +58,9 @@ public class przeszkodaAnim : MonoBehaviour
 
         // The points come only from the hit that brings durability to zero or below. The destroy
         // takes effect at the end of the frame.
-        if (DoZniszczenia <= 0)
+        if (DoZniszczenia <= 0 && !zniszczona)
         {
+            zniszczona = true;
 
             pointsAnim.transform.position = przeszkoda.transform.position;
             Instantiate(pointsAnim);
@@ -80,8 +83,9 @@ public class przeszkodaAnim : MonoBehaviour
     /// </summary>
     void OnTriggerEnter2D(Collider2D col)
     {
-        if (col.CompareTag("Energy"))
+        if (col.CompareTag("Energy") && !zniszczona)
         {
+            zniszczona = true;
             pointsAnim.transform.position = przeszkoda.transform.position;
             Instantiate(pointsAnim);
 
