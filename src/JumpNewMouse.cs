@@ -190,6 +190,7 @@ public class JumpNewMouse : MonoBehaviour
 
         yield return new WaitForSeconds(duration);
 
+        Destroy(lr.material);
         Destroy(myLine);
     }
 }
