@@ -94,7 +94,7 @@ public class JumpNewMouse : MonoBehaviour
             jumpStrongUp = Down1 - Up1;
             // The same calculation runs again on release so the force uses the final pointer
             // position.
-            jumpStrongLeft = Down2 - Up2; ;
+            jumpStrongLeft = Down2 - Up2;
 
             a = (jumpStrongUp * jumpStrongUp) + (jumpStrongLeft * jumpStrongLeft);
             b = Mathf.Sqrt(a);
@@ -183,9 +183,9 @@ public class JumpNewMouse : MonoBehaviour
 
         // z is 10 while the other point keeps the player's z, so the line is not flat on the
         // player's plane.
-        Vector3 DrugaZmienna = new Vector3((myLine.transform.position.x - (jumpStrongLeft / 100)), (myLine.transform.position.y - (jumpStrongUp / 100)), 10);
+        Vector3 dragPoint = new Vector3((myLine.transform.position.x - (jumpStrongLeft / 100)), (myLine.transform.position.y - (jumpStrongUp / 100)), 10);
 
-        lr.SetPosition(0, DrugaZmienna);
+        lr.SetPosition(0, dragPoint);
         lr.SetPosition(1, myLine.transform.position);
 
         yield return new WaitForSeconds(duration);

@@ -33,7 +33,7 @@ public class MenuUI : MonoBehaviour {
     public Image LvL22, LvL23, LvL24, LvL25, LvL26, LvL27;
 
 
-    Canvas manuUI;
+    Canvas menuUI;
 
     // Use this for initialization
     void Start () {
@@ -41,7 +41,7 @@ public class MenuUI : MonoBehaviour {
         // The Canvas on this object is the main menu. Screens are switched by toggling
         // Canvas.enabled, which stops drawing them without deactivating their GameObjects, so
         // their scripts keep running.
-        manuUI = GetComponent<Canvas>();
+        menuUI = GetComponent<Canvas>();
         // These lines replace each inspector reference with the Canvas on the same object. A
         // reference left empty in the inspector throws here and stops the rest of Start from
         // running.
@@ -1356,7 +1356,7 @@ public class MenuUI : MonoBehaviour {
     public void PrzyciskStart()
     {
         episodesSelect.enabled = true;
-        manuUI.enabled = false;
+        menuUI.enabled = false;
         info.enabled = false;
         menuReklamy.enabled = false;
 
@@ -1381,7 +1381,7 @@ public class MenuUI : MonoBehaviour {
     public void PrzyciskBackToMenu()
     {
         episodesSelect.enabled = false;
-        manuUI.enabled = true;
+        menuUI.enabled = true;
         info.enabled = false;
         menuReklamy.enabled = false;
 
@@ -1395,7 +1395,7 @@ public class MenuUI : MonoBehaviour {
     public void PrzyciskInfo()
     {
 
-        manuUI.enabled = false;
+        menuUI.enabled = false;
 
 
         info.enabled = true;
@@ -1407,7 +1407,7 @@ public class MenuUI : MonoBehaviour {
     /// </summary>
     public void PrzyciskReklamy()
     {
-        manuUI.enabled = false;
+        menuUI.enabled = false;
 
 
         menuReklamy.enabled = true;
