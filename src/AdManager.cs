@@ -137,7 +137,7 @@ public class AdManager : MonoBehaviour {
         Time.timeScale = currentTimeScale;
     }
 
-    //AnalizState for levels on Ad skip
+    //Unlock for levels on Ad skip
     public void UnlockLevel()
     {
         // Level N sets "UnlockN+1"; only levels 1 to 27 are handled, so a higher level unlocks

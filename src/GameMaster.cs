@@ -8,12 +8,12 @@ using UnityEngine.SceneManagement;
  *      levelCompletedText oraz highScoreTextLC (Level Complete GameMaster)    <- CANVAS
  */
 
+/// <summary>
+/// Holds the score and high score for one level and draws them on the HUD and the
+/// level-complete canvas.
+/// </summary>
 public class GameMaster : MonoBehaviour
 {
-    /// <summary>
-    /// Holds the score and high score for one level and draws them on the HUD and the
-    /// level-complete canvas.
-    /// </summary>
     public int points;
     public int stars;
     public int highScore;

@@ -17,11 +17,11 @@ public class JumpNewMouse : MonoBehaviour
     public AudioClip ladowanie;
 
     public GameObject player;
+    public int nextJump = 100;
     /// <summary>
     /// powerJumpTime starts at 501 so the power-jump timer is off until a PowerJump pickup resets
     /// it to 0.
     /// </summary>
-    public int nextJump = 100;
     public int powerJumpTime = 501;
 
     private GameMaster gm;

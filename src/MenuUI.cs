@@ -1305,15 +1305,15 @@ public class MenuUI : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 
-        // This re-reads the saved flag every frame, so a purchase made while the menu is open
-        // greys the button out without reloading the scene. Only the exact value 1 disables it. No
-        // shown code makes the button interactable again, so it stays greyed out until the scene
+        // This re-reads the saved flag every frame, so a reward earned while the menu is open
+        // greys the button out without reloading the scene. Only the exact value 1 disables it.
+        // Nothing makes the button interactable again, so it stays greyed out until the scene
         // reloads.
         UnlockedJump = PlayerPrefs.GetInt("SuperJump");
 
         if (UnlockedJump == 1)
         {
-            // Greying out the button also blocks its onClick, so the upgrade cannot be bought
+            // Greying out the button also blocks its onClick, so the upgrade cannot be earned
             // twice from this screen.
             btnHigherJump.interactable = false;
         }

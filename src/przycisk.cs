@@ -7,7 +7,7 @@ using UnityEngine;
 public class przycisk : MonoBehaviour
 {
     /// <summary>
-    /// The flag starts as false, and nothing shown ever sets it back.
+    /// The flag starts as false, and nothing sets it back.
     /// </summary>
     private bool przyciskOn;
     
